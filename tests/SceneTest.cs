@@ -64,6 +64,13 @@ public abstract class SceneTest
 		while (Time.time < t) PlayerLoop.Frame();
 	}
 
+	/// <summary>Switches the objects on, as the scene has them before the script acts.</summary>
+	protected static GameObject[] Show(params GameObject[] objects)
+	{
+		foreach (var o in objects) o.SetActive(true);
+		return objects;
+	}
+
 	protected static void IsOn(params GameObject[] objects) => Assert.All(objects, o => Assert.True(o.activeSelf, o.name + " is off"));
 
 	protected static void IsOff(params GameObject[] objects) => Assert.All(objects, o => Assert.False(o.activeSelf, o.name + " is on"));

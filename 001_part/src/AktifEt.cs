@@ -12,7 +12,7 @@ public class AktifEt : MonoBehaviour
 	/// <summary>
 	/// Only colliders tagged PlayerTag count; later entries just re-activate Nesne.
 	/// </summary>
-	public virtual void OnTriggerEnter(Collider car)
+	public virtual void OnTriggerEnter(UnityEngine.Collider car)
 	{
 		if(car.tag==PlayerTag)Nesne.SetActive(true);
 	}

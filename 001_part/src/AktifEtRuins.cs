@@ -14,7 +14,7 @@ public class AktifEtRuins : MonoBehaviour
 	/// <summary>
 	/// Nothing here reverses this, so later player entries change nothing visible.
 	/// </summary>
-	public virtual void OnTriggerEnter(Collider car)
+	public virtual void OnTriggerEnter(UnityEngine.Collider car)
 	{
 		if(car.tag==PlayerTag)
 		{

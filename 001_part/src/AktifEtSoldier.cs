@@ -19,7 +19,7 @@ public class AktifEtSoldier : MonoBehaviour
 	/// <summary>
 	/// Each player entry plays the skid again and starts another 3 s timer for the soldiers.
 	/// </summary>
-	public virtual void OnTriggerEnter(Collider car)
+	public virtual void OnTriggerEnter(UnityEngine.Collider car)
 	{
 		if(car.tag==PlayerTag)
 		{

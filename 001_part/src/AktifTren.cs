@@ -13,7 +13,7 @@ public class AktifTren : MonoBehaviour
 	/// <summary>
 	/// Both objects are activated together, only for colliders tagged PlayerTag.
 	/// </summary>
-	public virtual void OnTriggerEnter(Collider car)
+	public virtual void OnTriggerEnter(UnityEngine.Collider car)
 	{
 		if(car.tag==PlayerTag)
 		{

@@ -12,7 +12,7 @@ public class FlagCapture : MonoBehaviour {
 		capController = GameObject.Find(FindObject).GetComponent (typeof(CaptureController)) as CaptureController;
 	}
 
-	public void OnTriggerEnter (Collider Col) {
+	public void OnTriggerEnter (UnityEngine.Collider Col) {
 		if (Col.tag == "Player") {
             // sesAzalt is stored through PlayerPrefs as 1 while the player is inside the zone and
             // 0 after leaving.
@@ -22,7 +22,7 @@ public class FlagCapture : MonoBehaviour {
 			capController.blueTeam = true;
 		}
 	}
-	public void OnTriggerExit (Collider Col) {
+	public void OnTriggerExit (UnityEngine.Collider Col) {
 		if (Col.tag == "Player") {
             PlayerPrefs.SetInt("sesAzalt", 0);
             // Clearing PlayerOn stops CaptureAktif, so the meters stay where they were.

@@ -13,7 +13,7 @@ public class TankFlag : MonoBehaviour {
 	/// Whichever tag entered last sets the direction. A Car entering after the player turns the
 	/// meter toward red.
 	/// </summary>
-	public void OnTriggerEnter (Collider Col) {
+	public void OnTriggerEnter (UnityEngine.Collider Col) {
 		if (Col.tag == "Player") {
 			capController.PlayerOn = true;
 			capController.redTeam = false;
@@ -28,7 +28,7 @@ public class TankFlag : MonoBehaviour {
 	/// <summary>
 	/// Any exit by either tag stops the meter, even if the other tag is still inside.
 	/// </summary>
-	public void OnTriggerExit (Collider Col) {
+	public void OnTriggerExit (UnityEngine.Collider Col) {
 		
 		if (Col.tag == "Player") {
 			capController.PlayerOn = false;

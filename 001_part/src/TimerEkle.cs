@@ -57,7 +57,7 @@ void Update () {
 
 }
 
-void OnTriggerEnter (Collider car)
+void OnTriggerEnter (UnityEngine.Collider car)
 {if (car.tag == PlayerTag && zaman_kapat == true)
  { 
      myTimer.time+= zaman;
