@@ -123,4 +123,52 @@ public class DriveTests : SceneTest
 		Assert.Equal(1, PlayerPrefs.GetInt("save05"));
 		Assert.Equal(1, PlayerPrefs.GetInt("ReklamShow"));
 	}
+
+	[Fact]
+	public void J1_intro_shows_logo_and_mission_then_the_controls_at_9_s()
+	{
+		var intro = Add<DriveLogo>();
+		At(0.9f);
+		IsOff(intro.logo);
+		At(1.1f);
+		IsOn(intro.logo);
+		IsOff(intro.mission);
+		At(2.1f);
+		IsOn(intro.mission);
+		At(8.9f);
+		IsOff(intro.Button01);
+		At(9.1f);
+		IsOff(intro.logo, intro.mission);
+		IsOn(intro.Button01, intro.Button02, intro.Button03, intro.Button04, intro.Button05, intro.Button06, intro.Menu, intro.Reset);
+	}
+
+	[Fact]
+	public void J2_touch_hint_hides_after_Zaman_and_at_once_when_seen_before()
+	{
+		var hint = Add<BolumTouch>(c => c.Zaman = 3);
+		var shown = Show(hint.Nesne01, hint.Nesne02);
+		At(2.9f);
+		IsOn(shown);
+		At(3.1f);
+		IsOff(shown);
+		Assert.Equal(1, PlayerPrefs.GetInt("touch"));
+
+		var again = Add<BolumTouch>(c => c.Zaman = 3);
+		shown = Show(again.Nesne01, again.Nesne02);
+		PlayerLoop.Frame();
+		IsOff(shown);
+	}
+
+	[Fact]
+	public void J6_boom_train_fails_the_drive_when_its_object_starts()
+	{
+		var boom = Add<BoomTren>();
+		var shown = Show(boom.Timer, boom.Music01, boom.Music02, boom.Button01, boom.Button02, boom.Button03,
+			boom.Button04, boom.Button05, boom.Button07, boom.Button08);
+		PlayerLoop.Frame();
+		IsOff(shown);
+		IsOn(boom.Failed, boom.Button06);
+		Gone(boom.Car01, boom.Car02, boom.Car03);
+		Assert.False(boom.myBrake.enabled);
+	}
 }

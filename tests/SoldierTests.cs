@@ -104,4 +104,67 @@ public class SoldierTests : SceneTest
 		Enter(cube, "Player");
 		Assert.Contains(PlayerLoop.Lines, l => l.EndsWith("application quits"));
 	}
+
+	[Fact]
+	public void J10_friends_for_4_s_ready_for_11_s_then_the_enemy_wave()
+	{
+		var attack = Add<SoldiersAttack>();
+		At(3.9f);
+		IsOn(attack.FriendsText);
+		IsOff(attack.ReadyText);
+		At(4.1f);
+		IsOff(attack.FriendsText);
+		IsOn(attack.ReadyText);
+		At(14.9f);
+		IsOff(attack.EnemyWave);
+		At(15.1f);
+		IsOff(attack.ReadyText);
+		IsOn(attack.EnemyWave);
+	}
+
+	[Fact]
+	public void J14_death_fails_the_mission_and_removes_the_player()
+	{
+		var death = Add<SoldierDeath>();
+		var shown = Show(death.oldMusic01, death.oldMusic02, death.oldMusic03, death.Canvas, death.Lights, death.Other);
+		PlayerLoop.Frame();
+		IsOn(shown);
+		IsOff(death.Failed);
+		death.DeathSoldier = true;
+		PlayerLoop.Frame();
+		PlayerLoop.Frame();
+		IsOff(shown);
+		IsOn(death.Failed);
+		Gone(death.Player, death.VisibleBody, death.Weapons);
+	}
+
+	[Fact]
+	public void J16_heli_ruins_bomb_cameras_then_the_soldiers()
+	{
+		var heli = Named("Heli");
+		var ruins = Add<AnimasyonHeliRuins>(c => { c.targetName = "Heli"; c.animasyonName = "Crash"; c.animasyon2Name = "Fly"; c.Zaman = 3; });
+		var shown = Show(ruins.myCamera_false, ruins.myCamera_1_false, ruins.son_canvas, ruins.son_camera);
+		PlayerLoop.Frame();
+		Assert.True(heli.IsPlaying("Fly"));
+		At(2.4f);
+		IsOff(ruins.BombaPrefab);
+		At(2.6f);
+		IsOn(ruins.BombaPrefab);
+		IsOff(ruins.myCamera_1);
+		At(3.1f);
+		IsOn(ruins.myCamera_1);
+		IsOff(ruins.myCamera_false);
+		Assert.True(heli.IsPlaying("Crash"));
+		At(7.4f);
+		IsOff(ruins.myCamera_2);
+		At(7.6f);
+		IsOn(ruins.myCamera_2, ruins.Fire);
+		IsOff(ruins.myCamera_1_false);
+		At(15.4f);
+		IsOff(ruins.rfps_player);
+		At(15.6f);
+		IsOn(ruins.rfps_player, ruins.rfps_canvas, ruins.rfps_soldier01, ruins.rfps_soldier02, ruins.rfps_soldier03,
+			ruins.rfps_soldier04, ruins.rfps_soldier05, ruins.rfps_soldier06, ruins.rfps_soldier07, ruins.crysis);
+		IsOff(ruins.son_canvas, ruins.son_camera);
+	}
 }
