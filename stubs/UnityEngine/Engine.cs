@@ -33,6 +33,7 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool kept;
 		bool active = true;
+		internal bool shown = true;
 		public string tag = "Untagged";
 		public readonly Transform transform;
 
@@ -50,7 +51,6 @@ namespace UnityEngine
 		{
 			if (active == value) return;
 			active = value;
-			PlayerLoop.Print(name + (value ? " on" : " off"));
 			if (value) foreach (var c in components.ToArray()) PlayerLoop.Awake(c);
 		}
 
@@ -158,8 +158,13 @@ namespace UnityEngine
 			for (var n = (int)Math.Round(seconds / Time.deltaTime); n > 0; n--) Frame();
 		}
 
+		/// <summary>
+		/// One frame. What the scene holds before the first frame is its starting state; after
+		/// each frame, an object whose state differs from the one last shown is printed.
+		/// </summary>
 		public static void Frame()
 		{
+			if (Time.time == 0) foreach (var o in objects) o.shown = o.activeSelf;
 			Time.time += Time.deltaTime;
 			foreach (var m in Behaviours())
 				if (!m.started && m.enabled && Live(m))
@@ -171,6 +176,8 @@ namespace UnityEngine
 				if (m.started && m.enabled && Live(m)) Call(m, "Update");
 			foreach (var r in routines.ToArray())
 				if (!Live(r.owner) || (Time.time >= r.resumeAt - 1e-4f && !Step(r))) routines.Remove(r);
+			foreach (var o in objects)
+				if (o.shown != o.activeSelf) Print(o.name + ((o.shown = o.activeSelf) ? " on" : " off"));
 			foreach (var o in destroys.ToArray()) Remove(o, true);
 			destroys.Clear();
 			Application.isLoadingLevel = false;
