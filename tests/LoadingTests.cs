@@ -21,7 +21,7 @@ public class LoadingTests : SceneTest
 		At(Time.time + 0.2f);
 		Assert.Equal("Tank", Application.loadedLevelName);
 		At(Time.time + 2);
-		Assert.Single(PlayerLoop.Lines, l => l.EndsWith("level Tank loaded"));
+		Assert.Single(PlayerLoop.lines, l => l.EndsWith("level Tank loaded"));
 	}
 
 	[Fact]

@@ -100,9 +100,9 @@ public class SoldierTests : SceneTest
 	{
 		var cube = Add<SoldierCubeMenu>();
 		Enter(cube, "Car");
-		Assert.DoesNotContain(PlayerLoop.Lines, l => l.EndsWith("application quits"));
+		Assert.DoesNotContain(PlayerLoop.lines, l => l.EndsWith("application quits"));
 		Enter(cube, "Player");
-		Assert.Contains(PlayerLoop.Lines, l => l.EndsWith("application quits"));
+		Assert.Contains(PlayerLoop.lines, l => l.EndsWith("application quits"));
 	}
 
 	[Fact]

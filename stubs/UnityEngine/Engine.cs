@@ -139,7 +139,7 @@ namespace UnityEngine
 		internal static readonly List<Object> destroys = new List<Object>();
 
 		/// <summary>What the stand-in has shown: one line for each change a player would see or hear.</summary>
-		public static readonly List<string> Lines = new List<string>();
+		public static readonly List<string> lines = new List<string>();
 
 		/// <summary>Empties the scene and sets the clock back to 0.</summary>
 		public static void Reset()
@@ -147,7 +147,7 @@ namespace UnityEngine
 			foreach (var o in objects.ToArray()) Remove(o, false);
 			routines.Clear();
 			destroys.Clear();
-			Lines.Clear();
+			lines.Clear();
 			Time.time = 0;
 			Application.Reset();
 		}
@@ -230,7 +230,7 @@ namespace UnityEngine
 		internal static void Print(string text)
 		{
 			var line = $"{Time.time,7:0.00}s  {text}";
-			Lines.Add(line);
+			lines.Add(line);
 			Console.WriteLine(line);
 		}
 	}
