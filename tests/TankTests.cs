@@ -141,6 +141,7 @@ public class TankTests : SceneTest
 		Assert.Equal((0, 0), (PlayerPrefs.GetInt("tankvalue"), PlayerPrefs.GetInt("ExtraTime")));
 		IsOn(respawn.RespawnButton);
 		IsOff(respawn.lastChance);
+		PlayerLoop.lines.Clear();
 		PlayerPrefs.SetInt("tankvalue", 1);
 		At(1);
 		IsOff(respawn.RespawnButton);
@@ -152,7 +153,7 @@ public class TankTests : SceneTest
 		IsOff(respawn.lastChance);
 		At(10);
 		IsOff(respawn.lastChance);
-		Assert.Equal(0, PlayerPrefs.GetInt("ExtraTime"));
+		Assert.Single(PlayerLoop.lines, l => l.EndsWith("pref ExtraTime = 1"));
 	}
 
 	[Fact]
