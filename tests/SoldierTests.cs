@@ -52,10 +52,11 @@ public class SoldierTests : SceneTest
 		Assert.Equal(1, PlayerPrefs.GetInt("sesAzalt"));
 		At(2);
 		Assert.Equal(Color.white, flag.color);
+		IsOn(capture.mySound);
 		Exit(zone, "Player");
 		Assert.Equal(0, PlayerPrefs.GetInt("sesAzalt"));
 		At(10);
-		IsOff(capture.nextFlag);
+		IsOff(capture.nextFlag, capture.mySound);
 		// The meter held its 2 s, so 3 s more fill it.
 		Enter(zone, "Player");
 		At(12.9f);

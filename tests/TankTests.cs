@@ -24,7 +24,7 @@ public class TankTests : SceneTest
 		PlayerLoop.Frame();
 		Enter(zone, "Player");
 		At(1);
-		IsOn(capture.WhiteFlag);
+		IsOn(capture.WhiteFlag, capture.mySound);
 		IsOff(capture.BlueFlag, capture.RedFlag);
 		At(5.2f);
 		IsOn(capture.BlueFlag, capture.nextFlag);
@@ -38,7 +38,7 @@ public class TankTests : SceneTest
 		Exit(zone, "Car");
 		At(12);
 		IsOn(capture.WhiteFlag);
-		IsOff(capture.RedFlag, capture.BlueFlag);
+		IsOff(capture.RedFlag, capture.BlueFlag, capture.mySound);
 		Enter(zone, "Car");
 		At(14.2f);
 		IsOn(capture.RedFlag, capture.EnemyCaptured);

@@ -63,7 +63,8 @@ public class CaptureController : MonoBehaviour {
 		// them from going below 0.
 		if (!(redcapturePerc > 0))
 		{
-			mySound.SetActive(false);
+			if (blueTeam == false)
+				mySound.SetActive(false);
 			redcapturePerc = 0;
 		}
 		if(!(bluecapturePerc > 0))

@@ -77,19 +77,23 @@ public class TankCaptureController : MonoBehaviour {
 		}
 		if (!(redcapturePerc > 0))
 		{
-			mySound.SetActive(false);
+			if (blueTeam == false)
+				mySound.SetActive(false);
 			redcapturePerc = 0;
 		}
 		if(!(bluecapturePerc > 0))
 		{
-			mySound.SetActive(false);
+			if (redTeam == false)
+				mySound.SetActive(false);
 			bluecapturePerc = 0;
 		}
 	}
 	public void Update () {
-		// With no else branch, mySound keeps its last state when the meter stops.
+		// When the meter stops, the capture sound is switched off.
 		if (PlayerOn == true)
 			CaptureAktif ();
+		else
+			mySound.SetActive (false);
 	}
 
 	public void EnemyWave()

@@ -35,7 +35,7 @@ if (StopTime == true)
 time -= Time.deltaTime;
 }
 
- var minutes = time / 120;
+ var minutes = (int)(time / 60);
 var seconds = time % 60;
 var fraction = (time * 100) % 100;
    
