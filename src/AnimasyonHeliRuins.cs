@@ -36,7 +36,7 @@ public class AnimasyonHeliRuins : MonoBehaviour {
 	public virtual void  Awake (){
 		// GameObject.Find only sees active objects. If nothing matches targetName, target is null
 		// and Start throws at its first Play.
-		target = (GameObject.Find(targetName) as GameObject);
+		target = GameObject.Find(targetName);
 	}
 	
 	/// <summary>

@@ -10,10 +10,9 @@ public class Collider : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool aktive = true;
 		// UnityEngine.Collider is spelled out because this class's own name hides it. isTrigger
 		// follows Trigger every frame.
-		if(collidercontrol.Trigger == aktive) GetComponent<UnityEngine.Collider>().isTrigger = true;
+		if(collidercontrol.Trigger == true) GetComponent<UnityEngine.Collider>().isTrigger = true;
 		else GetComponent<UnityEngine.Collider>().isTrigger = false;
 	
 	}
