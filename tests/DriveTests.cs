@@ -4,7 +4,7 @@ using Xunit;
 public class DriveTests : SceneTest
 {
 	[Fact]
-	public void J8_countdown_falls_by_each_frame_and_stops_red_at_zero()
+	public void countdown_falls_by_each_frame_and_stops_red_at_zero()
 	{
 		var timer = Add<TimerDrive>(t => t.time = 160);
 		At(1);
@@ -17,7 +17,7 @@ public class DriveTests : SceneTest
 	}
 
 	[Fact]
-	public void J3_zones_switch_scene_objects_on_a_player_entry_only()
+	public void zones_switch_scene_objects_on_a_player_entry_only()
 	{
 		var aktifEt = Add<AktifEt>(c => c.PlayerTag = "Player");
 		var tren = Add<AktifTren>(c => c.PlayerTag = "Player");
@@ -47,7 +47,7 @@ public class DriveTests : SceneTest
 	}
 
 	[Fact]
-	public void J4_player_entry_plays_the_animation_on_the_named_object()
+	public void player_entry_plays_the_animation_on_the_named_object()
 	{
 		var gate = Named("Gate");
 		var zone = Add<AnimasyonTrigger>(c => { c.PlayerTag = "Player"; c.targetName = "Gate"; c.animasyonName = "Open"; });
@@ -58,7 +58,7 @@ public class DriveTests : SceneTest
 	}
 
 	[Fact]
-	public void J5_pickup_adds_the_bonus_of_its_band_once_then_hides_after_2_s()
+	public void pickup_adds_the_bonus_of_its_band_once_then_hides_after_2_s()
 	{
 		var countdown = Add<TimerDrive>(t => t.time = 30);
 		var board = Named("Board");
@@ -90,7 +90,7 @@ public class DriveTests : SceneTest
 	}
 
 	[Fact]
-	public void J6_reset_zone_fails_the_drive_on_a_player_entry()
+	public void reset_zone_fails_the_drive_on_a_player_entry()
 	{
 		var reset = Add<DriveReset>(c => c.PlayerTag = "Player");
 		var shown = Show(reset.oldMusic01, reset.oldMusic02, reset.oldMusic03, reset.Timer, reset.Button01, reset.Button02,
@@ -108,7 +108,7 @@ public class DriveTests : SceneTest
 	}
 
 	[Fact]
-	public void J7_capsule_saves_and_completes_the_drive_on_a_player_entry()
+	public void capsule_saves_and_completes_the_drive_on_a_player_entry()
 	{
 		var capsule = Add<DriveCapsule>(c => c.PlayerTag = "Player");
 		var shown = Show(capsule.Timer, capsule.MusicOld, capsule.myCapsule, capsule.oldCamera, capsule.SceneObjects,
@@ -125,7 +125,7 @@ public class DriveTests : SceneTest
 	}
 
 	[Fact]
-	public void J1_intro_shows_logo_and_mission_then_the_controls_at_9_s()
+	public void intro_shows_logo_and_mission_then_the_controls_at_9_s()
 	{
 		var intro = Add<DriveLogo>();
 		At(0.9f);
@@ -143,7 +143,7 @@ public class DriveTests : SceneTest
 	}
 
 	[Fact]
-	public void J2_touch_hint_hides_after_Zaman_and_at_once_when_seen_before()
+	public void touch_hint_hides_after_Zaman_and_at_once_when_seen_before()
 	{
 		var hint = Add<BolumTouch>(c => c.Zaman = 3);
 		var shown = Show(hint.Nesne01, hint.Nesne02);
@@ -160,7 +160,7 @@ public class DriveTests : SceneTest
 	}
 
 	[Fact]
-	public void J6_boom_train_fails_the_drive_when_its_object_starts()
+	public void boom_train_fails_the_drive_when_its_object_starts()
 	{
 		var boom = Add<BoomTren>();
 		var shown = Show(boom.Timer, boom.Music01, boom.Music02, boom.Button01, boom.Button02, boom.Button03,

@@ -4,7 +4,7 @@ using Xunit;
 public class LoadingTests : SceneTest
 {
 	[Fact]
-	public void J33_scene_change_mutes_shows_the_loading_image_and_loads_once_after_1_s()
+	public void scene_change_mutes_shows_the_loading_image_and_loads_once_after_1_s()
 	{
 		AudioListener.volume = 0.5f;
 		var loader = Add<LoadController>(c => c.scene_Name = "Tank");
@@ -25,7 +25,7 @@ public class LoadingTests : SceneTest
 	}
 
 	[Fact]
-	public void J34_loading_screen_stays_across_loads_and_a_second_one_removes_itself()
+	public void loading_screen_stays_across_loads_and_a_second_one_removes_itself()
 	{
 		var picture = new Texture2D();
 		var screen = Add<LoadingScreen>(c => c.texture = picture);
@@ -50,7 +50,7 @@ public class LoadingTests : SceneTest
 	}
 
 	[Fact]
-	public void J35_blit_renders_through_a_hidden_proxy_and_the_effect_offsets_its_quad()
+	public void blit_renders_through_a_hidden_proxy_and_the_effect_offsets_its_quad()
 	{
 		var source = new Texture2D();
 		var target = new RenderTexture();

@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : SceneTest
 {
 	[Fact]
-	public void J32_an_entry_by_the_contact_tag_freezes_the_body()
+	public void an_entry_by_the_contact_tag_freezes_the_body()
 	{
 		var trigger = Add<RigidbodyTrigger>(c => c.temasEdilenTag = "Ground");
 		var body = trigger.gameObject.AddComponent<Rigidbody>();
@@ -15,7 +15,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J25_air_intro_sounds_logos_fighters_then_the_flight_at_17_s()
+	public void air_intro_sounds_logos_fighters_then_the_flight_at_17_s()
 	{
 		var fighters = new[] { Named("F1"), Named("F2"), Named("F3") };
 		var air = Add<AirLogo>(c =>
@@ -62,7 +62,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J26_menu_cinematic_at_Zaman_then_siren_logo_and_menu()
+	public void menu_cinematic_at_Zaman_then_siren_logo_and_menu()
 	{
 		var city = Named("City");
 		var cinematic = Add<AnimasyonCami>(c => { c.targetName = "City"; c.animasyonName = "Pan"; c.Zaman = 5; });
@@ -91,7 +91,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J27_timed_animation_plays_with_both_sounds_at_Zaman()
+	public void timed_animation_plays_with_both_sounds_at_Zaman()
 	{
 		var door = Named("Door");
 		var timed = Add<AnimasyonZaman>(c => { c.targetName = "Door"; c.animasyonName = "Open"; c.Zaman = 2; });
@@ -106,7 +106,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J28_menu_sound_comes_on_at_start()
+	public void menu_sound_comes_on_at_start()
 	{
 		var sfx = Add<AktifMenuSfx>();
 		PlayerLoop.Frame();
@@ -114,7 +114,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J29_spin_turns_every_frame_5_on_x_by_default()
+	public void spin_turns_every_frame_5_on_x_by_default()
 	{
 		var spin = Add<Spin>();
 		var tilted = Add<Spin>(c => { c.spinx = 0; c.spiny = 2; c.spinz = 3; });
@@ -125,7 +125,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J30_material_turns_blue_at_start()
+	public void material_turns_blue_at_start()
 	{
 		var paint = Add<ChangeColor>();
 		PlayerLoop.Frame();
@@ -133,7 +133,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J31_screen_never_sleeps()
+	public void screen_never_sleeps()
 	{
 		Screen.sleepTimeout = SleepTimeout.SystemSetting;
 		Add<NeverSleep>();

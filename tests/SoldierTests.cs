@@ -4,7 +4,7 @@ using Xunit;
 public class SoldierTests : SceneTest
 {
 	[Fact]
-	public void J12_isTrigger_follows_the_controller_every_frame()
+	public void isTrigger_follows_the_controller_every_frame()
 	{
 		var controller = new GameObject("Switch").AddComponent<ColliderController>();
 		var shape = Add<Collider>(c => c.FindObject = "Switch").gameObject.AddComponent<UnityEngine.Collider>();
@@ -17,7 +17,7 @@ public class SoldierTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_van_ambush_and_the_van_scene_start()
+	public void van_ambush_and_the_van_scene_start()
 	{
 		var ambush = Add<AktifEtSoldier>(c => c.PlayerTag = "Player");
 		Enter(ambush, "Car");
@@ -40,7 +40,7 @@ public class SoldierTests : SceneTest
 	}
 
 	[Fact]
-	public void J11_player_captures_the_flag_in_5_s_and_an_exit_holds_the_meter()
+	public void player_captures_the_flag_in_5_s_and_an_exit_holds_the_meter()
 	{
 		var capture = Add<CaptureController>();
 		var zone = Add<FlagCapture>(c => c.FindObject = "CaptureController");
@@ -71,7 +71,7 @@ public class SoldierTests : SceneTest
 	}
 
 	[Fact]
-	public void J13_capsule_ends_the_soldier_mission_on_a_player_entry()
+	public void capsule_ends_the_soldier_mission_on_a_player_entry()
 	{
 		var capsule = Add<SoldierCapsule>(c => { c.PlayerTag = "Player"; c.AnimasyonName = "Fly"; });
 		var shown = Show(capsule.RFPSMainCamera, capsule.RFPSVisible, capsule.RFPSEffects, capsule.RFPSWeapons,
@@ -97,7 +97,7 @@ public class SoldierTests : SceneTest
 	}
 
 	[Fact]
-	public void J15_a_player_entry_quits()
+	public void a_player_entry_quits()
 	{
 		var cube = Add<SoldierCubeMenu>();
 		Enter(cube, "Car");
@@ -107,7 +107,7 @@ public class SoldierTests : SceneTest
 	}
 
 	[Fact]
-	public void J10_friends_for_4_s_ready_for_11_s_then_the_enemy_wave()
+	public void friends_for_4_s_ready_for_11_s_then_the_enemy_wave()
 	{
 		var attack = Add<SoldiersAttack>();
 		At(3.9f);
@@ -124,7 +124,7 @@ public class SoldierTests : SceneTest
 	}
 
 	[Fact]
-	public void J14_death_fails_the_mission_and_removes_the_player()
+	public void death_fails_the_mission_and_removes_the_player()
 	{
 		var death = Add<SoldierDeath>();
 		var shown = Show(death.oldMusic01, death.oldMusic02, death.oldMusic03, death.Canvas, death.Lights, death.Other);
@@ -140,7 +140,7 @@ public class SoldierTests : SceneTest
 	}
 
 	[Fact]
-	public void J16_heli_ruins_bomb_cameras_then_the_soldiers()
+	public void heli_ruins_bomb_cameras_then_the_soldiers()
 	{
 		var heli = Named("Heli");
 		var ruins = Add<AnimasyonHeliRuins>(c => { c.targetName = "Heli"; c.animasyonName = "Crash"; c.animasyon2Name = "Fly"; c.Zaman = 3; });

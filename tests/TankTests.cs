@@ -4,7 +4,7 @@ using Xunit;
 public class TankTests : SceneTest
 {
 	[Fact]
-	public void J19_a_player_entry_swaps_the_soldier_rig_for_the_tank()
+	public void a_player_entry_swaps_the_soldier_rig_for_the_tank()
 	{
 		var tank = Add<TankAktif>();
 		var rig = Show(tank.rfps_player, tank.rfps_canvas, tank.rfps_effects, tank.rfps_camera, tank.rfps_weapon,
@@ -17,7 +17,7 @@ public class TankTests : SceneTest
 	}
 
 	[Fact]
-	public void J21_player_turns_the_flag_blue_a_car_red_and_an_exit_stops_the_meter()
+	public void player_turns_the_flag_blue_a_car_red_and_an_exit_stops_the_meter()
 	{
 		var capture = Add<TankCaptureController>();
 		var zone = Add<TankFlag>(c => c.FindObject = "TankCaptureController");
@@ -47,7 +47,7 @@ public class TankTests : SceneTest
 	}
 
 	[Fact]
-	public void J18_tank_intro_logos_then_the_battle_at_14_s()
+	public void tank_intro_logos_then_the_battle_at_14_s()
 	{
 		var intro = Named("Intro");
 		var tank = Add<AnimasyonTank>(c => { c.targetName = "Intro"; c.animasyonName = "Roll"; });
@@ -68,7 +68,7 @@ public class TankTests : SceneTest
 	}
 
 	[Fact]
-	public void J20_controls_set_and_clear_their_flags_and_switch_cameras()
+	public void controls_set_and_clear_their_flags_and_switch_cameras()
 	{
 		var tank = Add<TankController>();
 		PlayerLoop.Frame();
@@ -100,7 +100,7 @@ public class TankTests : SceneTest
 	}
 
 	[Fact]
-	public void J22_time_out_completes_with_blue_holding_and_fails_without_after_one_extra_45_s()
+	public void time_out_completes_with_blue_holding_and_fails_without_after_one_extra_45_s()
 	{
 		Add<TankCaptureController>(c => { c.gameObject.name = "Held"; c.blueTeam = true; });
 		Add<TankCaptureController>(c => c.gameObject.name = "Lost");
@@ -131,7 +131,7 @@ public class TankTests : SceneTest
 	}
 
 	[Fact]
-	public void J23_respawn_button_until_hit_then_the_last_chance_once()
+	public void respawn_button_until_hit_then_the_last_chance_once()
 	{
 		PlayerPrefs.SetInt("tankvalue", 1);
 		PlayerPrefs.SetInt("ExtraTime", 1);
@@ -157,7 +157,7 @@ public class TankTests : SceneTest
 	}
 
 	[Fact]
-	public void J24_waves_replace_the_old_enemies_on_their_times()
+	public void waves_replace_the_old_enemies_on_their_times()
 	{
 		var wave = Add<EnemyTankWave>(c => c.MusicOld.SetActive(true));
 		PlayerLoop.Frame();
